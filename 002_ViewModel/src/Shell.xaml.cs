@@ -1,0 +1,12 @@
+namespace LoadOnDemandDemo
+{
+    using System.Windows;
+
+    public partial class Shell : Window
+    {
+        public Shell()
+        {
+            this.InitializeComponent();
+        }
+    }
+}
