@@ -5,6 +5,8 @@ namespace LoadOnDemandDemo
     using Microsoft.Practices.Composite.Modularity;
     using Microsoft.Practices.Composite.UnityExtensions;
 
+    using Unity;
+
     public class Bootstrapper : UnityBootstrapper
     {
         protected override DependencyObject CreateShell()
