@@ -51,6 +51,18 @@ namespace LoadOnDemandDemo.Tests
         }
 
         [Fact]
+        public void UnloadModuleA_WithModuleAViewNeverAdded_ChangesNothing()
+        {
+            Region otherRegion = new Region();
+            RegionManager regionManager = new RegionManager();
+            regionManager.Regions.Add("MainRegion", otherRegion);
+            otherRegion.Add(ViewB, ViewB);
+            otherRegion.Activate(ViewB);
+            new ShellViewModel(null, null, regionManager).UnloadModuleA.Execute(null);
+            Assert.Equal(new object[] { ViewB }, otherRegion.ActiveViews);
+        }
+
+        [Fact]
         public void UnloadModuleB_HidesOnlyModuleBView()
         {
             this.region.Activate(ViewA);
