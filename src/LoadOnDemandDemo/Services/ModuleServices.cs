@@ -12,8 +12,7 @@ namespace LoadOnDemandDemo.Services
 
             foreach (object view in region.Views)
             {
-                string viewString = view.ToString();
-                viewNames.Add(viewString);
+                viewNames.Add(view.ToString());
             }
 
             foreach (string viewName in viewNames)
